@@ -1,5 +1,5 @@
 using System;
-using NDesk.Options;
+using Mono.Options;
 using NORDEREN.ToyBox.libBJ245;
 using System.Runtime.InteropServices;
 using System.Threading;
