@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.IO;
+using NORDEREN.ToyBox.BJToyBoxGui;
 
 namespace NORDEREN.ToyBox
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using NORDEREN.ToyBox;
 
 class TBButtonBase : System.Windows.Forms.Panel
 {
