@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using NORDEREN.ToyBox;
 
 /// <summary>
-/// A button of the editor: a click selects it, and the selected one is painted in the highlight
+/// A button of the editor: a click selects it, and the selected one is framed in the highlight
 /// colour.
 /// </summary>
 class TBButtonEdit : TBButtonBase
@@ -22,6 +22,13 @@ class TBButtonEdit : TBButtonBase
 
     protected override void OnPaint(PaintEventArgs e)
     {
-        DrawButton(e.Graphics, selected ? (Color)ToyBox.Instance.ColorSeleccion : (Color)_celda.ColorFondo);
+        DrawButton(e.Graphics, _celda.ColorFondo);
+        if (selected)
+        {
+            using (Pen pen = new Pen(ToyBox.Instance.ColorSeleccion, 8))
+            {
+                e.Graphics.DrawRectangle(pen, 4, 4, ClientSize.Width - 8, ClientSize.Height - 8);
+            }
+        }
     }
 }
