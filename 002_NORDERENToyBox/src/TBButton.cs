@@ -6,8 +6,8 @@ using NORDEREN.ToyBox;
 
 /// <summary>
 /// A button of the main window. Highlighted paints it in ColorSeleccion; Start runs its action,
-/// plays its sound and paints it in ColorAccion; Stop ends the action. With mouse input a press
-/// starts it and the release stops it.
+/// plays its sound and paints it in ColorAccion; Stop ends the action and paints it normally.
+/// With mouse input a press starts it and the release stops it.
 /// </summary>
 class TBButton : TBButtonBase, IScanningElement
 {
@@ -34,7 +34,7 @@ class TBButton : TBButtonBase, IScanningElement
 
     public void Stop()
     {
-        running = false;
+        running = highlighted = false;
         Repaint();
         _celda.Acciones.Release();
     }
