@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using NORDEREN.ToyBox.BJToyBoxGui;
+using NORDEREN.Utilidades;
+using Xunit;
+
+namespace NORDEREN.ToyBox.Tests
+{
+    /// <summary>
+    /// Against the update-server stand-in (stubs/update-site/serve.sh), which offers 1.1.0.
+    /// </summary>
+    public class UpdateTests
+    {
+        static bool Until(Func<bool> condition)
+        {
+            for (int i = 0; i < 500 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        static bool Check(string currentVersion)
+        {
+            bool? available = null;
+            var update = new Update("BJToyBox", "NORDEREN ToyBox", currentVersion);
+            update.CheckUpdateAvailableAsyncCompleted += result => available = result;
+            update.CheckUpdateAvailableAsync();
+            Assert.True(Until(() => available != null), "the update site did not answer");
+            return available.Value;
+        }
+
+        [Fact]
+        public void OnlyANewerVersionIsReported()
+        {
+            Assert.True(Check("1.0.0"));
+            Assert.False(Check("1.1.0"));
+        }
+
+        [Fact]
+        public void UpdaterDownloadsTheInstallerIntoDownloads()
+        {
+            string downloads = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Downloads");
+            string installer = Path.Combine(downloads, "BJToyBoxSetup-1.1.0.exe");
+            Directory.CreateDirectory(downloads);
+            File.Delete(installer);
+            byte[] offered = new WebClient().DownloadData("http://update.example/BJToyBox/BJToyBoxSetup-1.1.0.exe");
+            ToyBox.Instance = new ToyBox();
+
+            using (var ppal = new FormPpal())
+            using (var timer = new System.Windows.Forms.Timer() { Interval = 100 })
+            {
+                ppal.Show();
+                Assert.True(Until(() => FormEditTests.Get<ToolStripDropDownButton>(ppal, "tssbUpdate").Visible));
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != ppal);
+                    if (dialog != null && dialog.GetType().Name == "FrmUpdate")
+                    {
+                        FormEditTests.Get<Button>(dialog, "buttonYes").PerformClick();
+                    }
+                    else if (dialog != null && File.Exists(installer) && new FileInfo(installer).Length == offered.Length)
+                    {
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                FormEditTests.Call(ppal, "tssbUpdate_Click");
+                timer.Stop();
+            }
+
+            Assert.Equal(offered, File.ReadAllBytes(installer));
+        }
+    }
+}
