@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -11,11 +10,11 @@ namespace NORDEREN.ToyBox.Tests
     /// </summary>
     public class BJToyBoxCmdTests : IDisposable
     {
-        readonly string board = Path.GetTempFileName();
+        readonly Board board = new Board();
 
         public void Dispose()
         {
-            File.Delete(board);
+            board.Dispose();
         }
 
         string Run(string args, bool plugged = true)
@@ -28,7 +27,7 @@ namespace NORDEREN.ToyBox.Tests
                 WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true
             };
             info.EnvironmentVariables.Remove("NORDEREN245_BOARD");
-            if (plugged) { info.EnvironmentVariables["NORDEREN245_BOARD"] = board; }
+            if (plugged) { info.EnvironmentVariables["NORDEREN245_BOARD"] = board.File; }
             using (Process p = Process.Start(info))
             {
                 string output = p.StandardOutput.ReadToEnd();
@@ -37,46 +36,40 @@ namespace NORDEREN.ToyBox.Tests
             }
         }
 
-        byte Board
-        {
-            get { return byte.Parse(File.ReadAllText(board).Trim(), NumberStyles.HexNumber); }
-            set { File.WriteAllText(board, value.ToString("X2")); }
-        }
-
         [Fact]
         public void SetSwitchesOneOutputOnAndKeepsTheEnableLine()
         {
-            Board = 0x00;
+            board.State = 0x00;
             Run("-s 2");
-            Assert.Equal(0x44, Board);
+            Assert.Equal(0x44, board.State);
         }
 
         [Fact]
         public void SetWithTimeSwitchesOnThenOffAfterTheTime()
         {
-            Board = 0x40;
+            board.State = 0x40;
             var watch = Stopwatch.StartNew();
             Run("-s 1 300");
             Assert.True(watch.ElapsedMilliseconds >= 300);
-            Assert.Equal(0x40, Board);
+            Assert.Equal(0x40, board.State);
         }
 
         [Fact]
         public void ClearAllSwitchesEveryOutputOff()
         {
-            Board = 0x7F;
+            board.State = 0x7F;
             Run("-c all");
-            Assert.Equal(0x40, Board);
+            Assert.Equal(0x40, board.State);
         }
 
         [Fact]
         public void ToggleFlipsOnlyTheChosenOutput()
         {
-            Board = 0x44;
+            board.State = 0x44;
             Run("-t 3");
-            Assert.Equal(0x46, Board);
+            Assert.Equal(0x46, board.State);
             Run("-t 3");
-            Assert.Equal(0x44, Board);
+            Assert.Equal(0x44, board.State);
         }
 
         [Fact]
@@ -93,17 +86,17 @@ namespace NORDEREN.ToyBox.Tests
         [Fact]
         public void WrongExitPrintsTheParsingErrorAndLeavesTheBoard()
         {
-            Board = 0x40;
+            board.State = 0x40;
             Assert.Contains("ERROR: There has been an error parsing the parameters.", Run("-s 9"));
-            Assert.Equal(0x40, Board);
+            Assert.Equal(0x40, board.State);
         }
 
         [Fact]
         public void SetAllWithTimeIsRefused()
         {
-            Board = 0x40;
+            board.State = 0x40;
             Assert.Contains("ERROR: Time is not supported when switching all outputs at the same time.", Run("-s all 300"));
-            Assert.Equal(0x40, Board);
+            Assert.Equal(0x40, board.State);
         }
 
         [Fact]

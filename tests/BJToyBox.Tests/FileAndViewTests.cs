@@ -48,8 +48,8 @@ namespace NORDEREN.ToyBox.Tests
             {
                 using (var ppal = new FormPpal())
                 {
-                    Assert.Equal("Archivo", FormEditTests.Get<ToolStripDropDownButton>(ppal, "tsddbFile").Text);
-                    Assert.Equal("Pantalla completa", FormEditTests.Get<ToolStripMenuItem>(ppal, "tsmiFullscreen").Text);
+                    Assert.Equal("Archivo", Ui.Get<ToolStripDropDownButton>(ppal, "tsddbFile").Text);
+                    Assert.Equal("Pantalla completa", Ui.Get<ToolStripMenuItem>(ppal, "tsmiFullscreen").Text);
                 }
             }
             finally

@@ -38,12 +38,6 @@ namespace NORDEREN.ToyBox.Tests
             Application.FilterMessage(ref m);
         }
 
-        static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 150 && !condition(); i++) { Thread.Sleep(20); }
-            return condition();
-        }
-
         [Fact]
         public void OneSwitchStartsSelectsEndsAndStopsAfterThreeRounds()
         {
@@ -57,7 +51,7 @@ namespace NORDEREN.ToyBox.Tests
                 Key(WM_KEYUP);
                 Assert.True(buttons[0].Highlighted);
 
-                Assert.True(Until(() => buttons[1].Highlighted));
+                Assert.True(Ui.Until(() => buttons[1].Highlighted));
                 Key(WM_KEYDOWN);
                 Assert.Equal(0x42, board.State);
                 Key(WM_KEYUP);
@@ -66,7 +60,7 @@ namespace NORDEREN.ToyBox.Tests
                 Key(WM_KEYDOWN);
                 Key(WM_KEYUP);
                 var watch = System.Diagnostics.Stopwatch.StartNew();
-                Assert.True(Until(() => !buttons.Any(b => b.Highlighted)));
+                Assert.True(Ui.Until(() => !buttons.Any(b => b.Highlighted)));
                 Thread.Sleep(1000);
                 Assert.DoesNotContain(buttons, b => b.Highlighted);
                 Assert.True(watch.ElapsedMilliseconds >= 6 * 400);
@@ -111,13 +105,13 @@ namespace NORDEREN.ToyBox.Tests
         public void AccessOptionsAreSavedOnOk()
         {
             ToyBox.Instance = new ToyBox();
-            FormEditTests.Through<FormAccess>("tsmiAccess_Click", access =>
+            Ui.Through<FormAccess>("tsmiAccess_Click", access =>
             {
-                FormEditTests.Get<RadioButton>(access, "rbScanning").Checked = true;
-                FormEditTests.Get<ComboBox>(access, "cbSwitches").SelectedItem = Resources.ScanningMethodTap;
-                FormEditTests.Get<NumericUpDown>(access, "nudTime").Value = 2.5m;
-                FormEditTests.Get<ComboBox>(access, "cbAdapter").SelectedItem = Resources.SwitchAdapterJoystick;
-                FormEditTests.Get<Button>(access, "buttonOk").PerformClick();
+                Ui.Get<RadioButton>(access, "rbScanning").Checked = true;
+                Ui.Get<ComboBox>(access, "cbSwitches").SelectedItem = Resources.ScanningMethodTap;
+                Ui.Get<NumericUpDown>(access, "nudTime").Value = 2.5m;
+                Ui.Get<ComboBox>(access, "cbAdapter").SelectedItem = Resources.SwitchAdapterJoystick;
+                Ui.Get<Button>(access, "buttonOk").PerformClick();
             });
 
             ToyBox saved = ToyBox.Load();

@@ -37,7 +37,7 @@ namespace NORDEREN.ToyBox.Tests
                 Assert.Equal(0x40, board.State);
                 Mouse(timed, "OnMouseUp");
                 Assert.Equal(0x42, board.State);
-                Assert.True(board.Reaches(0x40));
+                Assert.True(Ui.Until(() => board.State == 0x40));
             }
         }
     }

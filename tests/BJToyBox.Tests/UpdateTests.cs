@@ -15,23 +15,13 @@ namespace NORDEREN.ToyBox.Tests
     /// </summary>
     public class UpdateTests
     {
-        static bool Until(Func<bool> condition)
-        {
-            for (int i = 0; i < 500 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return condition();
-        }
-
         static bool Check(string currentVersion)
         {
             bool? available = null;
             var update = new Update("BJToyBox", "NORDEREN ToyBox", currentVersion);
             update.CheckUpdateAvailableAsyncCompleted += result => available = result;
             update.CheckUpdateAvailableAsync();
-            Assert.True(Until(() => available != null), "the update site did not answer");
+            Assert.True(Ui.Until(() => available != null), "the update site did not answer");
             return available.Value;
         }
 
@@ -56,13 +46,13 @@ namespace NORDEREN.ToyBox.Tests
             using (var timer = new System.Windows.Forms.Timer() { Interval = 100 })
             {
                 ppal.Show();
-                Assert.True(Until(() => FormEditTests.Get<ToolStripDropDownButton>(ppal, "tssbUpdate").Visible));
+                Assert.True(Ui.Until(() => Ui.Get<ToolStripDropDownButton>(ppal, "tssbUpdate").Visible));
                 timer.Tick += (s, e) =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != ppal);
                     if (dialog != null && dialog.GetType().Name == "FrmUpdate")
                     {
-                        FormEditTests.Get<Button>(dialog, "buttonYes").PerformClick();
+                        Ui.Get<Button>(dialog, "buttonYes").PerformClick();
                     }
                     else if (dialog != null && File.Exists(installer) && new FileInfo(installer).Length == offered.Length)
                     {
@@ -70,7 +60,7 @@ namespace NORDEREN.ToyBox.Tests
                     }
                 };
                 timer.Start();
-                FormEditTests.Call(ppal, "tssbUpdate_Click");
+                Ui.Call(ppal, "tssbUpdate_Click");
                 timer.Stop();
             }
 
