@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -50,6 +51,26 @@ namespace NORDEREN.ToyBox.Tests
                 {
                     Assert.Equal("Archivo", Ui.Get<ToolStripDropDownButton>(ppal, "tsddbFile").Text);
                     Assert.Equal("Pantalla completa", Ui.Get<ToolStripMenuItem>(ppal, "tsmiFullscreen").Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+        }
+
+        [Fact]
+        public void HelpIsOpenedWithoutALanguage()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.InvariantCulture;
+            // Mono hands the help file to this viewer; "true" takes it quietly.
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", "true");
+            try
+            {
+                using (var ppal = new FormPpal())
+                {
+                    Ui.Call(ppal, "bJToyBoxHelpToolStripMenuItem_Click");
                 }
             }
             finally

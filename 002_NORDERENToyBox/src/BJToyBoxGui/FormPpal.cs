@@ -282,7 +282,7 @@ namespace NORDEREN.ToyBox.BJToyBoxGui
             string baseDir = Path.GetDirectoryName(Application.ExecutablePath);
             // Two-letter language from the UI culture, e.g. "es-ES" gives chm\bjtoybox.es.chm.
             // Catalan uses the Spanish help, and any missing file falls back to English.
-            string lang = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.Substring(0, 2);
+            string lang = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
             lang = (lang == "ca" ? "es" : lang);
             string chmFile = Path.Combine(baseDir, Path.Combine("chm","bjtoybox." + lang + ".chm"));
             if (!File.Exists(chmFile))
