@@ -39,7 +39,8 @@ namespace NORDEREN.ToyBox.Tests
             string installer = Path.Combine(downloads, "BJToyBoxSetup-1.1.0.exe");
             Directory.CreateDirectory(downloads);
             File.Delete(installer);
-            byte[] offered = new WebClient().DownloadData("http://update.example/BJToyBox/BJToyBoxSetup-1.1.0.exe");
+            var offered = new WebClient().DownloadDataTaskAsync("http://update.example/BJToyBox/BJToyBoxSetup-1.1.0.exe");
+            Assert.True(Ui.Until(() => offered.IsCompleted), "the update site did not answer");
             ToyBox.Instance = new ToyBox();
 
             using (var ppal = new FormPpal())
@@ -54,7 +55,7 @@ namespace NORDEREN.ToyBox.Tests
                     {
                         Ui.Get<Button>(dialog, "buttonYes").PerformClick();
                     }
-                    else if (dialog != null && File.Exists(installer) && new FileInfo(installer).Length == offered.Length)
+                    else if (dialog != null && File.Exists(installer) && new FileInfo(installer).Length == offered.Result.Length)
                     {
                         dialog.Close();
                     }
@@ -64,7 +65,7 @@ namespace NORDEREN.ToyBox.Tests
                 timer.Stop();
             }
 
-            Assert.Equal(offered, File.ReadAllBytes(installer));
+            Assert.Equal(offered.Result, File.ReadAllBytes(installer));
         }
     }
 }
