@@ -11,18 +11,16 @@ namespace FTD2XX_NET
 {
     public class FTDI
     {
-        public const string BOARD_VARIABLE = "NORDEREN245_BOARD";
+        private const string BOARD_VARIABLE = "NORDEREN245_BOARD";
         const string DESCRIPTION = "NORDEREN-245";
 
         public enum FT_STATUS
         {
-            FT_OK, FT_INVALID_HANDLE, FT_DEVICE_NOT_FOUND, FT_DEVICE_NOT_OPENED, FT_IO_ERROR,
-            FT_INSUFFICIENT_RESOURCES, FT_INVALID_PARAMETER, FT_INVALID_BAUD_RATE, FT_OTHER_ERROR
+            FT_OK, FT_DEVICE_NOT_FOUND, FT_DEVICE_NOT_OPENED, FT_IO_ERROR
         }
 
         public class FT_BIT_MODES
         {
-            public const byte FT_BIT_MODE_RESET = 0x00;
             public const byte FT_BIT_MODE_ASYNC_BITBANG = 0x01;
         }
 
