@@ -87,7 +87,12 @@ namespace FTD2XX_NET
             if (bitMode != FT_BIT_MODES.FT_BIT_MODE_ASYNC_BITBANG) { return FT_STATUS.FT_IO_ERROR; }
             if (numBytesToWrite > 0)
             {
-                File.WriteAllText(board, dataBuffer[numBytesToWrite - 1].ToString("X2") + Environment.NewLine);
+                // A real board never shows a half-written byte: write a new file beside the board
+                // file and put it in its place in one step, so readers see the old byte or the new.
+                string written = board + "." + Path.GetRandomFileName();
+                File.WriteAllText(written, dataBuffer[numBytesToWrite - 1].ToString("X2") + Environment.NewLine);
+                if (File.Exists(board)) { File.Replace(written, board, null); }
+                else { File.Move(written, board); }
                 numBytesWritten = (uint)numBytesToWrite;
             }
             return FT_STATUS.FT_OK;
