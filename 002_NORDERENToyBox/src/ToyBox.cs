@@ -148,7 +148,7 @@ namespace NORDEREN.ToyBox
 
             using (ZipArchive zip = ZipFile.Open(fileName, ZipArchiveMode.Create))
             {
-                var added = new HashSet<string>();
+                var added = new Dictionary<string, string>();
                 foreach (Celda celda in copy.Botones)
                 {
                     celda.ImagePath = AddFile(zip, added, celda.FullImagePath(), celda.ImagePath);
@@ -177,17 +177,25 @@ namespace NORDEREN.ToyBox
         }
 
         /// <summary>
-        /// Stores a file under its bare name and gives that name; a missing file keeps its path.
+        /// Stores a file once under its bare name and gives that name; another file whose bare name
+        /// is taken gets a numbered one (red.png, red_2.png). A missing file keeps its path.
         /// </summary>
-        private static string AddFile(ZipArchive zip, HashSet<string> added, string fullPath, string path)
+        private static string AddFile(ZipArchive zip, Dictionary<string, string> added, string fullPath, string path)
         {
             if (string.IsNullOrEmpty(fullPath) || !File.Exists(fullPath))
             {
                 return path;
             }
-            string name = Path.GetFileName(fullPath);
-            if (added.Add(name))
+            fullPath = Path.GetFullPath(fullPath);
+            string name;
+            if (!added.TryGetValue(fullPath, out name))
             {
+                name = Path.GetFileName(fullPath);
+                for (int i = 2; added.ContainsValue(name); i++)
+                {
+                    name = Path.GetFileNameWithoutExtension(fullPath) + "_" + i + Path.GetExtension(fullPath);
+                }
+                added.Add(fullPath, name);
                 zip.CreateEntryFromFile(fullPath, name);
             }
             return name;
