@@ -14,7 +14,10 @@ namespace NORDEREN.ToyBox.Tests
             ToyBox.Instance = new ToyBox();
             Ui.Through<FormEdit>("tsddbEdit_Click", edit =>
             {
+                var twoRows = Ui.Get<RadioButton>(edit, "rbFilas2");
+                Assert.False(twoRows.Visible);
                 Ui.Get<NumericUpDown>(edit, "nudBotones").Value = 3;
+                Assert.True(twoRows.Visible);
                 Ui.Get<TBPanelEdit>(edit, "tbp").SelectedIndex = 1;
                 Ui.Get<TextBox>(edit, "tbName").Text = "Fan";
                 Ui.Get<ComboBox>(edit, "cbPin").SelectedItem = "3";
