@@ -14,6 +14,7 @@ namespace NORDEREN.ToyBox.BJToyBoxCmd
 		private static string clear;
 		private static string set;
 		private static string toggle;
+		private static string help;
 
 		/// <summary>
 		/// Output is written to the console of the parent process; every path attaches to it before
@@ -31,14 +32,19 @@ namespace NORDEREN.ToyBox.BJToyBoxCmd
 			var p = new OptionSet();
 			// Options are declared without a value marker, so they only act as flags; the exit and
 			// the time are read from the leftover arguments that Parse returns.
-			p.Add ("?|help", "Show this message and exit.", h => { if (h != null) {ShowHelp(p);} });
+			p.Add ("?|help", "Show this message and exit.", h => { if (h != null) {help = h;} });
 			p.Add ("c|clear", "Switch off an exit. Format:\n-c <exit>", c => { if (c != null) {clear = c;}});
 			p.Add ("s|set", "Switch on an exit [for a given time]. Format:\n-s <exit> [time in ms (Optional)]", s => { if (s != null) {set = s;}});
 			p.Add ("t|toggle", "Toggle the status of an exit. Format:\n-t <exit>", t => { if (t != null) {toggle = t;}});
 
-			// Only one action runs per call, checked in the order clear, set, toggle; any other
-			// switches given alongside are ignored.
+			// Only one action runs per call, checked in the order help, clear, set, toggle; any
+			// other switches given alongside are ignored.
 			List<string> extra = p.Parse (args);	
+
+			if (help != null) {
+				ShowHelp (p);
+				return;
+			}
 
 			if (clear != null) {
 				Clear (p, extra);
