@@ -45,11 +45,12 @@ namespace NORDEREN.ToyBox.libBJ245 {
                         pins &= (byte)(~(1 << pin));
                     }
                     USB.Write((byte)(pins | ENABLE_MASK));
-
-                    // The device is closed after each change and reopened by the next Read or
-                    // Write.
+                } finally {
+                    // The device is closed after each change, and after a failed one, and
+                    // reopened by the next Read or Write.
                     USB.Close();
-                } finally { mutex.ReleaseMutex(); }
+                    mutex.ReleaseMutex();
+                }
             }
         }
 
@@ -61,9 +62,7 @@ namespace NORDEREN.ToyBox.libBJ245 {
                     // Flips only the chosen bit, e.g. pin bit 1 turns 0x43 into 0x41.
                     pins ^= (byte)(1 << pin);
                     USB.Write((byte)(pins | ENABLE_MASK));
-
-                    USB.Close(); 
-                } finally { mutex.ReleaseMutex(); }
+                } finally { USB.Close(); mutex.ReleaseMutex(); }
             }
         }
     }
