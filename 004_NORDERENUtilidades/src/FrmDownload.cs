@@ -98,8 +98,10 @@ namespace NORDEREN.Utilidades
 					Application.Exit();
 					Environment.Exit(Environment.ExitCode);
 				}
-				catch
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message, AppName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					Close();
 				}
 			}
 			else if (e.Error != null)

@@ -11,7 +11,7 @@ namespace NORDEREN.Utilidades
 
 		public const string VERSION = "1.1.4";
 
-		private readonly string UPDATE_URL = "http://update.example/";
+		private readonly string UPDATE_URL = "https://update.example/";
 
 		private string lastVersion;
 
@@ -48,20 +48,22 @@ namespace NORDEREN.Utilidades
 		{
 			if (updateAvailable)
 			{
-				FrmUpdate frmUpdate = new FrmUpdate();
-				FrmDownload frmDownload = new FrmDownload();
-				frmUpdate.AppName = AppName;
-				frmUpdate.NewVersion = lastVersion;
-				frmUpdate.Changelog = changelog;
-				frmUpdate.Url = UPDATE_URL + Id + "/" + Id + "Setup-" + lastVersion + ".exe";
-				string installerName = Id.Split('/')[0];
-				frmDownload.LastVersion = lastVersion;
-				frmDownload.Url = UPDATE_URL + Id + "/" + installerName + "Setup-" + lastVersion + ".exe";
-				frmDownload.FileName = installerName + "Setup-" + lastVersion + ".exe";
-				frmDownload.AppName = AppName;
-				if (frmUpdate.ShowDialog() == DialogResult.Yes)
+				using (FrmUpdate frmUpdate = new FrmUpdate())
+				using (FrmDownload frmDownload = new FrmDownload())
 				{
-					frmDownload.ShowDialog();
+					frmUpdate.AppName = AppName;
+					frmUpdate.NewVersion = lastVersion;
+					frmUpdate.Changelog = changelog;
+					frmUpdate.Url = UPDATE_URL + Id + "/" + Id + "Setup-" + lastVersion + ".exe";
+					string installerName = Id.Split('/')[0];
+					frmDownload.LastVersion = lastVersion;
+					frmDownload.Url = UPDATE_URL + Id + "/" + installerName + "Setup-" + lastVersion + ".exe";
+					frmDownload.FileName = installerName + "Setup-" + lastVersion + ".exe";
+					frmDownload.AppName = AppName;
+					if (frmUpdate.ShowDialog() == DialogResult.Yes)
+					{
+						frmDownload.ShowDialog();
+					}
 				}
 			}
 		}
@@ -71,7 +73,8 @@ namespace NORDEREN.Utilidades
 			if (!e.Cancelled && e.Error == null)
 			{
 				lastVersion = e.Result.Trim();
-				updateAvailable = lastVersion.CompareTo(CurrentVersion) > 0;
+				Version version;
+				updateAvailable = Version.TryParse(lastVersion, out version) && version > new Version(CurrentVersion);
 				if (this.CheckUpdateAvailableAsyncCompleted != null)
 				{
 					this.CheckUpdateAvailableAsyncCompleted(updateAvailable);

@@ -11,14 +11,15 @@ using Xunit;
 namespace NORDEREN.ToyBox.Tests
 {
     /// <summary>
-    /// Against the update-server stand-in (stubs/update-site/serve.sh), which offers 1.1.0.
+    /// Against the update-server stand-in (stubs/update-site/serve.sh), which offers 1.1.0 over
+    /// HTTPS only, and 1.10.0 to the id BJToyBox/tests.
     /// </summary>
     public class UpdateTests
     {
-        static bool Check(string currentVersion)
+        static bool Check(string currentVersion, string id = "BJToyBox")
         {
             bool? available = null;
-            var update = new Update("BJToyBox", "NORDEREN ToyBox", currentVersion);
+            var update = new Update(id, "NORDEREN ToyBox", currentVersion);
             update.CheckUpdateAvailableAsyncCompleted += result => available = result;
             update.CheckUpdateAvailableAsync();
             Assert.True(Ui.Until(() => available != null), "the update site did not answer");
@@ -30,6 +31,7 @@ namespace NORDEREN.ToyBox.Tests
         {
             Assert.True(Check("1.0.0"));
             Assert.False(Check("1.1.0"));
+            Assert.True(Check("1.9.0", "BJToyBox/tests"));
         }
 
         [Fact]
@@ -39,7 +41,7 @@ namespace NORDEREN.ToyBox.Tests
             string installer = Path.Combine(downloads, "BJToyBoxSetup-1.1.0.exe");
             Directory.CreateDirectory(downloads);
             File.Delete(installer);
-            var offered = new WebClient().DownloadDataTaskAsync("http://update.example/BJToyBox/BJToyBoxSetup-1.1.0.exe");
+            var offered = new WebClient().DownloadDataTaskAsync("https://update.example/BJToyBox/BJToyBoxSetup-1.1.0.exe");
             Assert.True(Ui.Until(() => offered.IsCompleted), "the update site did not answer");
             ToyBox.Instance = new ToyBox();
 
@@ -55,8 +57,10 @@ namespace NORDEREN.ToyBox.Tests
                     {
                         Ui.Get<Button>(dialog, "buttonYes").PerformClick();
                     }
-                    else if (dialog != null && File.Exists(installer) && new FileInfo(installer).Length == offered.Result.Length)
+                    else if (dialog != null && dialog.GetType().Name != "FrmDownload")
                     {
+                        // The error box: the downloaded plain file cannot be started ("Access
+                        // denied" under Mono), and the download window closes after telling so.
                         dialog.Close();
                     }
                 };
