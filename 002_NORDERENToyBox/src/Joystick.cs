@@ -39,46 +39,51 @@ namespace NORDEREN.ToyBox
 
         void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            if (Enabled)
+            // Ticks that overlap, when a subscriber takes longer than a tick, read and report
+            // one at a time.
+            lock (isSwitchPressed)
             {
-                Winmm.JOYINFOEX joyInfo = new Winmm.JOYINFOEX();
-                // joyGetPosEx requires dwSize to be the structure size.
-                joyInfo.dwFlags = Winmm.JOY_RETURNBUTTONS;
-                joyInfo.dwSize = Marshal.SizeOf(joyInfo);
-
-
-                // A read error leaves the pressed flags unchanged, so no release is reported while
-                // the joystick cannot be read.
-                int joyErr = Winmm.joyGetPosEx(JOY_ID, ref joyInfo);
-
-                if (joyErr == Winmm.JOYERR_NOERROR)
+                if (Enabled)
                 {
-                    //Revisar el estado de los botones
-                    for (int i = 0; i < joyButtonMask.Length; i++)
+                    Winmm.JOYINFOEX joyInfo = new Winmm.JOYINFOEX();
+                    // joyGetPosEx requires dwSize to be the structure size.
+                    joyInfo.dwFlags = Winmm.JOY_RETURNBUTTONS;
+                    joyInfo.dwSize = Marshal.SizeOf(joyInfo);
+
+
+                    // A read error leaves the pressed flags unchanged, so no release is reported while
+                    // the joystick cannot be read.
+                    int joyErr = Winmm.joyGetPosEx(JOY_ID, ref joyInfo);
+
+                    if (joyErr == Winmm.JOYERR_NOERROR)
                     {
-                        // Events fire only on a change of state, so a held button gives one
-                        // Pressed. Mask index i becomes the switch number: button 1 is switch 0.
-                        if (!isSwitchPressed[i]) //Si no se ha pulsado
+                        //Revisar el estado de los botones
+                        for (int i = 0; i < joyButtonMask.Length; i++)
                         {
-                            if ((joyInfo.dwButtons & joyButtonMask[i]) != 0) //Se ha pulsado
+                            // Events fire only on a change of state, so a held button gives one
+                            // Pressed. Mask index i becomes the switch number: button 1 is switch 0.
+                            if (!isSwitchPressed[i]) //Si no se ha pulsado
                             {
-                                isSwitchPressed[i] = true;
-                                OnSwitchPressed(new SwitchEventArgs() { Switch = i});
+                                if ((joyInfo.dwButtons & joyButtonMask[i]) != 0) //Se ha pulsado
+                                {
+                                    isSwitchPressed[i] = true;
+                                    OnSwitchPressed(new SwitchEventArgs() { Switch = i});
+                                }
                             }
-                        }
-                        else //Si ya estaba pulsado
-                        {
-                            if ((joyInfo.dwButtons & joyButtonMask[i]) == 0) //Se ha soltado
+                            else //Si ya estaba pulsado
                             {
-                                isSwitchPressed[i] = false;
-                                OnSwitchReleased(new SwitchEventArgs() { Switch = i});
+                                if ((joyInfo.dwButtons & joyButtonMask[i]) == 0) //Se ha soltado
+                                {
+                                    isSwitchPressed[i] = false;
+                                    OnSwitchReleased(new SwitchEventArgs() { Switch = i});
+                                }
                             }
                         }
                     }
-                }
-                else
-                {
-                    reportJoystickError(joyErr);
+                    else
+                    {
+                        reportJoystickError(joyErr);
+                    }
                 }
             }
         }

@@ -18,6 +18,10 @@ namespace NORDEREN.ToyBox
         private static readonly int maxVueltasBarrido = 3;
 
         private Timer timer = new Timer();
+        /// <summary>
+        /// Taken by the timer's ticks and the switch events, which come on different threads.
+        /// </summary>
+        private readonly object sync = new object();
         private bool ContinueScanning; //Flag para indicar si el barrido debe continuar donde se quedó una vez se vuelve a la posición de reposo
         /// <summary>
         /// OFF: idle or running an action. WAIT: switch 0 is down and scanning starts on its
@@ -55,44 +59,53 @@ namespace NORDEREN.ToyBox
             // One switch means timed scanning, where switch 0 both starts and selects. Two
             // switches means manual scanning: switch 0 starts and advances, switch 1 selects. Any
             // other count ignores the switches.
-            switch (ToyBox.Instance.NSwitches)
+            lock (sync)
             {
-                case 1:
-                    if (e.Switch == 0)
-                    {
-                        BarridoAutoPressed();
-                    }
-                    break;
-                case 2:
-                    BarridoManualPressed(e.Switch);
-                    break;
-                default:
-                    break;
+                switch (ToyBox.Instance.NSwitches)
+                {
+                    case 1:
+                        if (e.Switch == 0)
+                        {
+                            BarridoAutoPressed();
+                        }
+                        break;
+                    case 2:
+                        BarridoManualPressed(e.Switch);
+                        break;
+                    default:
+                        break;
+                }
             }
         }
 
         private void switchAdapter_SwitchReleased(object sender, SwitchEventArgs e)
         {
-            switch (ToyBox.Instance.NSwitches)
+            lock (sync)
             {
-                case 1:
-                    if (e.Switch == 0)
-                    {
-                        BarridoAutoReleased();
-                    }
-                    break;
-                case 2:
-                    BarridoManualReleased(e.Switch);
-                    break;
-                default:
-                    break;
+                switch (ToyBox.Instance.NSwitches)
+                {
+                    case 1:
+                        if (e.Switch == 0)
+                        {
+                            BarridoAutoReleased();
+                        }
+                        break;
+                    case 2:
+                        BarridoManualReleased(e.Switch);
+                        break;
+                    default:
+                        break;
+                }
             }
 
         }
 
         private void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            ScanningNext();
+            lock (sync)
+            {
+                ScanningNext();
+            }
         }
         #endregion
 
@@ -172,7 +185,7 @@ namespace NORDEREN.ToyBox
                     ScanningStart();
                 }
             }
-            else if (conm == 1 && estado == EstadosBarrido.OFF && celdaAccion >= 0)
+            else if (conm == 1 && celdaAccion >= 0)
             {
                 ActionEnd();
             }
@@ -232,6 +245,7 @@ namespace NORDEREN.ToyBox
 
             if (!ContinueScanning)
             {
+                Elements[celdaBarrido].Highlighted = false;
                 celdaBarrido = 0; //Empezar por la primera
             }
 

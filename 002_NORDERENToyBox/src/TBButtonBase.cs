@@ -57,10 +57,10 @@ class TBButtonBase : System.Windows.Forms.Panel
     protected void DrawButton(Graphics g, Color colorFondo)
     {
         // Draw the border:
-        DrawRoundedRectangle(g, ClientRectangle, BORDER_RADIUS,
-            new Pen(BORDER_COLOR, BORDER_SIZE) { Alignment = System.Drawing.Drawing2D.PenAlignment.Inset },
-            colorFondo
-        );
+        using (Pen pen = new Pen(BORDER_COLOR, BORDER_SIZE) { Alignment = System.Drawing.Drawing2D.PenAlignment.Inset })
+        {
+            DrawRoundedRectangle(g, ClientRectangle, BORDER_RADIUS, pen, colorFondo);
+        }
 
         // Draw image
         DrawImage(g);
@@ -89,9 +89,12 @@ class TBButtonBase : System.Windows.Forms.Panel
         SizeF stringSize = g.MeasureString(_celda.Name, _celda.Formato, ClientSize.Width);
         g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
         // Text is centred across the width with its bottom 20 px above the lower edge.
-        g.DrawString(_celda.Name, _celda.Formato, new SolidBrush(BORDER_COLOR),
-            (ClientRectangle.Width - stringSize.Width) / 2,
-            ClientRectangle.Height - stringSize.Height - TXT_MARGIN);
+        using (SolidBrush brush = new SolidBrush(BORDER_COLOR))
+        {
+            g.DrawString(_celda.Name, _celda.Formato, brush,
+                (ClientRectangle.Width - stringSize.Width) / 2,
+                ClientRectangle.Height - stringSize.Height - TXT_MARGIN);
+        }
     }
 
     /// <summary>
@@ -154,21 +157,26 @@ class TBButtonBase : System.Windows.Forms.Panel
         // Shrinking by MARGIN on each side keeps the 8 px inset border inside the panel.
         bounds.Inflate(-MARGIN, -MARGIN); // We need shrinking because GraphicsPath makes larger rectangle.
         // Pass all 4 corners:
-        var path = new System.Drawing.Drawing2D.GraphicsPath();
-        path.AddArc(bounds.X, bounds.Y, cornerRadius, cornerRadius, 180, 90);
-        path.AddArc(bounds.X + bounds.Width - cornerRadius, bounds.Y,
-            cornerRadius, cornerRadius, 270, 90);
-        path.AddArc(bounds.X + bounds.Width - cornerRadius,
-            bounds.Y + bounds.Height - cornerRadius,
-            cornerRadius, cornerRadius, 0, 90);
-        path.AddArc(bounds.X,
-            bounds.Y + bounds.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
-        path.CloseAllFigures(); // Close the rounded rectangle border
+        using (var path = new System.Drawing.Drawing2D.GraphicsPath())
+        {
+            path.AddArc(bounds.X, bounds.Y, cornerRadius, cornerRadius, 180, 90);
+            path.AddArc(bounds.X + bounds.Width - cornerRadius, bounds.Y,
+                cornerRadius, cornerRadius, 270, 90);
+            path.AddArc(bounds.X + bounds.Width - cornerRadius,
+                bounds.Y + bounds.Height - cornerRadius,
+                cornerRadius, cornerRadius, 0, 90);
+            path.AddArc(bounds.X,
+                bounds.Y + bounds.Height - cornerRadius, cornerRadius, cornerRadius, 90, 90);
+            path.CloseAllFigures(); // Close the rounded rectangle border
 
-        gfx.FillPath(new SolidBrush(colorFondo), path); // Colour inside
+            using (SolidBrush brush = new SolidBrush(colorFondo))
+            {
+                gfx.FillPath(brush, path); // Colour inside
+            }
 
-        gfx.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
-        gfx.DrawPath(drawPen, path); // Border
+            gfx.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            gfx.DrawPath(drawPen, path); // Border
+        }
     }
 
     /*

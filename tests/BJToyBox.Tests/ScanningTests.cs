@@ -92,6 +92,17 @@ namespace NORDEREN.ToyBox.Tests
                     Assert.Equal(0x42, board.State);
                     press(0);
                     Assert.Equal(0x40, board.State);
+
+                    // The first switch pressed and released while the second is held starts a
+                    // new scan; releasing the second still ends the action.
+                    press(1);
+                    press(0);
+                    press(2);
+                    Assert.Equal(0x44, board.State);
+                    press(3);
+                    press(2);
+                    press(0);
+                    Assert.Equal(0x40, board.State);
                 }
             }
             finally

@@ -345,6 +345,9 @@ namespace NORDEREN.ToyBox.BJToyBoxGui {
         /// including a missing path, leaves no picture and disables removal.
         /// </summary>
         private void ShowCellValues(int index) {
+            if (pbImagen.Image != null) {
+                pbImagen.Image.Dispose();
+            }
             if (index == -1) {
                 pbImagen.Image = null;
                 tbName.Text = "";

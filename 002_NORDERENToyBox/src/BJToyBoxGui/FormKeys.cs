@@ -104,8 +104,8 @@ namespace NORDEREN.ToyBox.BJToyBoxGui
             this.queKey = 0;
             KeyPreview = false;
             this.lbTeclas.Items.Clear();
-            this.lbTeclas.Items.Add("Switch 1: " + this.Key0.ToString());
-            this.lbTeclas.Items.Add("Switch 2: " + this.Key1.ToString());
+            this.lbTeclas.Items.Add(Resources.SwitchKey0 + ": " + this.Key0.ToString());
+            this.lbTeclas.Items.Add(Resources.SwitchKey1 + ": " + this.Key1.ToString());
             this.lbTeclas.SelectedIndex = -1;
         }
 

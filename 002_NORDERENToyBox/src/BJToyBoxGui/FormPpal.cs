@@ -150,14 +150,13 @@ namespace NORDEREN.ToyBox.BJToyBoxGui
                     // Cancel reloads the saved configuration, so unsaved edits held in memory are
                     // dropped.
                     ToyBox.Instance = ToyBox.Load(); //Reload configuration
-                    CreateTBPanel();
                 }
                 catch (Exception)
                 {
 
                     
                 }
-                
+                CreateTBPanel();
             }
         }
 
