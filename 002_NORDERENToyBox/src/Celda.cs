@@ -48,8 +48,8 @@ namespace NORDEREN.ToyBox
                 Time = 0
             };
 
-            ColorFondo = (ColorEx)Color.FromArgb(240, 240, 240);
-            Formato = (FontEx)new Font("Calibri", 18);
+            ColorFondo = Color.FromArgb(240, 240, 240);
+            Formato = new Font("Calibri", 18);
         }
 
 

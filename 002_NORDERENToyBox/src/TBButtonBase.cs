@@ -137,8 +137,8 @@ class TBButtonBase : System.Windows.Forms.Panel
                 {
                     // Fit keeps the aspect ratio: client 300x300, image 100x50, no name gives
                     // min(212/100, 212/50) = 2.12, drawn 212x106.
-                    float scale = Math.Min((float)(ClientSize.Width - 2 * IMG_MARGIN) / (float)img.Size.Width,
-                                           (float)(ClientSize.Height - 2 * IMG_MARGIN - stringHeight) / (float)img.Size.Height);
+                    float scale = Math.Min((float)(ClientSize.Width - 2 * IMG_MARGIN) / img.Size.Width,
+                                           (float)(ClientSize.Height - 2 * IMG_MARGIN - stringHeight) / img.Size.Height);
                     g.DrawImage(img,
                                 (ClientRectangle.Width - img.Width * scale) / (2),
                                 (ClientRectangle.Height - img.Height * scale) / (2),
