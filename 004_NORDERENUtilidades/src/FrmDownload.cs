@@ -82,7 +82,7 @@ namespace NORDEREN.Utilidades
 
 		private void webClient_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
 		{
-			labelProgress.Text = string.Format(Resources.labelProgress, ((float)e.BytesReceived / 1048576f).ToString("0.00"), ((float)e.TotalBytesToReceive / 1048576f).ToString("0.00"), e.ProgressPercentage.ToString());
+			labelProgress.Text = string.Format(Resources.labelProgress, (e.BytesReceived / 1048576f).ToString("0.00"), (e.TotalBytesToReceive / 1048576f).ToString("0.00"), e.ProgressPercentage.ToString());
 			progressBarDownload.Value = e.ProgressPercentage;
 		}
 

@@ -36,12 +36,12 @@ namespace NORDEREN.Utilidades
 
 		public void CheckUpdateAvailableAsync()
 		{
-			WebClient webClient = new WebClient();
-			webClient.DownloadStringCompleted += wc_DownloadVersionCompleted;
-			webClient.DownloadStringAsync(new Uri(UPDATE_URL + Id + "/version.php?version=" + CurrentVersion.Trim()));
-			WebClient webClient2 = new WebClient();
-			webClient2.DownloadStringCompleted += wcChangelog_DownloadChangelogCompleted;
-			webClient2.DownloadStringAsync(new Uri(UPDATE_URL + Id + "/changelog." + Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToUpper() + ".txt"));
+			WebClient versionClient = new WebClient();
+			versionClient.DownloadStringCompleted += wc_DownloadVersionCompleted;
+			versionClient.DownloadStringAsync(new Uri(UPDATE_URL + Id + "/version.php?version=" + CurrentVersion.Trim()));
+			WebClient changelogClient = new WebClient();
+			changelogClient.DownloadStringCompleted += wcChangelog_DownloadChangelogCompleted;
+			changelogClient.DownloadStringAsync(new Uri(UPDATE_URL + Id + "/changelog." + Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToUpper() + ".txt"));
 		}
 
 		public void LaunchUpdater()
